@@ -171,6 +171,7 @@ namespace InputBoxSample
 
 			DialogResult Result = InputForm.ShowDialog();
 			object Value = InputForm.Result;
+			InputForm.Dispose();
 
 			// Closing with the title-bar button also yields Cancel; a null Result is treated the
 			// same way, so no empty value reaches the text box.

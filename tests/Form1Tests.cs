@@ -12,6 +12,11 @@ namespace InputBoxSample.Tests
 	public class Form1Tests
 	{
 		/// <summary>
+		/// The dialog that the last Answer answered.
+		/// </summary>
+		static InputForm dialog;
+
+		/// <summary>
 		/// Clicks the button of a shown Form1; the dialog it opens is given the text (null keeps what
 		/// it shows) and OK or Cancel. Returns what the dialog first showed and the result box's text.
 		/// </summary>
@@ -24,7 +29,7 @@ namespace InputBoxSample.Tests
 				form.Show();
 				timer.Tick += delegate
 				{
-					InputForm dialog = Application.OpenForms.OfType<InputForm>().FirstOrDefault();
+					dialog = Application.OpenForms.OfType<InputForm>().FirstOrDefault();
 					if (dialog == null)
 						return;
 					timer.Stop();
@@ -80,6 +85,7 @@ namespace InputBoxSample.Tests
 		public void CustomOkAndCancel()
 		{
 			Assert.Equal(new string[] { "Hello", "Hello" }, Answer("btnCustom", null, true));
+			Assert.True(dialog.IsDisposed);
 			Assert.Equal("Cancel pressed", Answer("btnCustom", null, false)[1]);
 		}
 	}
